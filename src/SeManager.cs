@@ -1,0 +1,38 @@
+using UnityEngine;
+
+public class SeManager : MonoBehaviour {
+	
+		public AudioClip audio_clip;
+	
+		private bool sound_flg=true;
+	
+	// Use this for initialization
+		void Start () {
+		
+			// 0, the default when unset, means sound on.
+			if(PlayerPrefs.GetInt("SoundSettings", 0)==0){
+				sound_flg=true;
+			}
+			else{
+				sound_flg=false;
+			}
+	}
+	
+	// Update is called once per frame
+		void Update () {
+	
+	}
+	
+		public void Play_One(){
+			// The setting is read on every call, so a change applies immediately.
+			if(PlayerPrefs.GetInt("SoundSettings", 0)==0){
+				audio.PlayOneShot(audio_clip);
+			}
+	}
+	
+		public void Play_Roop(){
+			if(PlayerPrefs.GetInt("SoundSettings", 0)==0){
+				audio.Play();
+			}
+	}
+}

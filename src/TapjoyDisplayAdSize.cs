@@ -1,0 +1,14 @@
+using System.ComponentModel;
+
+/// <summary>
+/// Each Description gives the banner size as width x height, such as 320x50.
+/// </summary>
+public enum TapjoyDisplayAdSize
+{
+	[Description("320x50")]
+	SIZE_320X50,
+	[Description("640x100")]
+	SIZE_640X100,
+	[Description("768x90")]
+	SIZE_768X90
+}
