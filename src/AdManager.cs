@@ -1,5 +1,5 @@
 using UnityEngine;
-using DirectTapPluginAndroid;
+using static DirectTapPluginAndroid;
 
 public class AdManager : MonoBehaviour {
 	

@@ -58,6 +58,7 @@ public class HouseAd : MonoBehaviour {
 		pop_flg = flg;
 		if(flg){
 			ad_kind = -1;
+			gameObject.SetActive(true);
 			ChangeAdRandom();
 			change_time = 0f;
 		}else{

@@ -25,5 +25,14 @@ public class LanguageTex : MonoBehaviour
         sprite = this.gameObject.GetComponent<tk2dSprite>();
 
         string lang_name = Application.systemLanguage.ToString();
+
+        if( lang_name == Define.LANGUAGE_TEST )
+        {
+            sprite.spriteId = sprite.GetSpriteIdByName( Japanese );
+        }
+        else
+        {
+            sprite.spriteId = sprite.GetSpriteIdByName( English );
+        }
     }
 }

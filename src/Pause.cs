@@ -35,6 +35,7 @@ public class Pause : MonoBehaviour {
 		PauseFlg=false;
 
 		unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 
 	}
 	///<summary>

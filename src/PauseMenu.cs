@@ -5,6 +5,7 @@ public class PauseMenu : MonoBehaviour {
 	public AndroidJavaObject activity;
 
 	void Start () {
+		activity = new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity");
 	}
 	
 	void Update () {
@@ -17,14 +18,14 @@ public class PauseMenu : MonoBehaviour {
 	
 	void ClickTitleBt(){
 		fade.StartFade("Title");
-		// StartTitle tells the title scene which screen to open: 0 here, 2 for ranking.
+		// StartTitle tells the title scene which screen to open: 0 here, 1 for ranking.
 		PlayerPrefs.SetInt("StartTitle",0);
 		InvisibleWebView();
 	}
 	
 	void ClickRankingBt(){
 		fade.StartFade("Title");
-		PlayerPrefs.SetInt("StartTitle",2);
+		PlayerPrefs.SetInt("StartTitle",1);
 		InvisibleWebView();
 	}
 	

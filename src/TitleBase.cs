@@ -181,7 +181,12 @@ public class TitleBase : MonoBehaviour {
 		Define.GAME_MODE = 1;
 	}
     void ClickGoGameSceneEx() {
-        fade.StartFade("GameScene");
+        // The first Ex play asks through ExDialog, as FirstDialog does for Easy and White.
+        if (PlayerPrefs.GetInt("ExPlay", 0) == 0) {
+            ExDialog.SetActive(true);
+        } else {
+            fade.StartFade("GameScene");
+        }
         Define.GAME_MODE = 2;
     }
     void ClickGoGameSceneWhite() {

@@ -142,6 +142,7 @@ public class VerticalScroll : MonoBehaviour
 		
 		dragDistance = 0;
 		startPosition = prevPosition = Input.mousePosition;
+		clickDownFlg = true;
 	}
 	
 	/// <summary>Called while the mouse button is held.</summary>
