@@ -64,4 +64,21 @@ public abstract class GameTest : IDisposable {
 	protected static GameObject Make(string name) {
 		return Host.Make(name);
 	}
+
+	/// <summary>Loads GameScene and taps to start: Hand2 lets the first pen fall 120 frames later.</summary>
+	protected static Scores StartRound() {
+		Open("GameScene");
+		Host.Tap("ScreenTouch0");
+		return Get<Scores>("Scores");
+	}
+
+	/// <summary>
+	/// Taps the screen so that the hand is fully closed when the first pen is at the grab point
+	/// (offset 0), or that many frames later; then runs until the hand is fully closed.
+	/// </summary>
+	protected static void TapForFirstPen(int offset) {
+		Host.Frame(116 + offset - Host.frames);
+		Host.Tap("Screen");
+		Host.Frame(3);
+	}
 }
