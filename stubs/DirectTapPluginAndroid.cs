@@ -40,47 +40,40 @@ public class DirectTapPluginAndroid {
 		public static void Refresh() { Log("Icon.Refresh"); }
 	}
 
-	public class Banner {
+	/// <summary>The three banner kinds share their calls; each logs under its own name.</summary>
+	public class BannerKind<T> where T : BannerKind<T> {
+		static readonly string kind = typeof(T).Name;
+		public T SetBannerPosition(string position) { Log(kind + ".SetBannerPosition", position); return (T)this; }
+		public void Show() { Log(kind + ".Show"); }
+		public static void MakeVisible(bool visible) { Log(kind + ".MakeVisible", visible); }
+		public static void ChangePosition(string position) { Log(kind + ".ChangePosition", position); }
+		public static void Dismiss() { Log(kind + ".Dismiss"); }
+		public static void Refresh() { Log(kind + ".Refresh"); }
+	}
+
+	public class Banner : BannerKind<Banner> {
 		public Banner SetRefreshTimeInterval(int interval) { Log("Banner.SetRefreshTimeInterval", interval); return this; }
-		public Banner SetBannerPosition(string position) { Log("Banner.SetBannerPosition", position); return this; }
-		public void Show() { Log("Banner.Show"); }
-		public static void MakeVisible(bool visible) { Log("Banner.MakeVisible", visible); }
-		public static void ChangePosition(string position) { Log("Banner.ChangePosition", position); }
-		public static void Dismiss() { Log("Banner.Dismiss"); }
-		public static void Refresh() { Log("Banner.Refresh"); }
 	}
 
-	public class LargeBanner {
-		public LargeBanner SetBannerPosition(string position) { Log("LargeBanner.SetBannerPosition", position); return this; }
-		public void Show() { Log("LargeBanner.Show"); }
-		public static void MakeVisible(bool visible) { Log("LargeBanner.MakeVisible", visible); }
-		public static void ChangePosition(string position) { Log("LargeBanner.ChangePosition", position); }
-		public static void Dismiss() { Log("LargeBanner.Dismiss"); }
-		public static void Refresh() { Log("LargeBanner.Refresh"); }
+	public class LargeBanner : BannerKind<LargeBanner> {
 	}
 
-	public class LandscapeBanner {
-		public LandscapeBanner SetBannerPosition(string position) { Log("LandscapeBanner.SetBannerPosition", position); return this; }
-		public void Show() { Log("LandscapeBanner.Show"); }
-		public static void MakeVisible(bool visible) { Log("LandscapeBanner.MakeVisible", visible); }
-		public static void ChangePosition(string position) { Log("LandscapeBanner.ChangePosition", position); }
-		public static void Dismiss() { Log("LandscapeBanner.Dismiss"); }
-		public static void Refresh() { Log("LandscapeBanner.Refresh"); }
+	public class LandscapeBanner : BannerKind<LandscapeBanner> {
 	}
 
 	/// <summary>There is no ad to show, so a listener hears cause 0 (no applications).</summary>
-	public class FullScreen {
+	public class Overlay<T> where T : Overlay<T> {
+		static readonly string kind = typeof(T).Name;
 		bool useListener;
-		public FullScreen SetUseListener(bool use) { Log("FullScreen.SetUseListener", use); useListener = use; return this; }
-		public FullScreen SetNoWait(bool noWait) { Log("FullScreen.SetNoWait", noWait); return this; }
-		public void Show() { Log("FullScreen.Show"); if (useListener) { onShowNotPossible?.Invoke(0); } }
+		public T SetUseListener(bool use) { Log(kind + ".SetUseListener", use); useListener = use; return (T)this; }
+		public T SetNoWait(bool noWait) { Log(kind + ".SetNoWait", noWait); return (T)this; }
+		public void Show() { Log(kind + ".Show"); if (useListener) { onShowNotPossible?.Invoke(0); } }
 	}
 
-	public class FinishScreen {
-		bool useListener;
-		public FinishScreen SetUseListener(bool use) { Log("FinishScreen.SetUseListener", use); useListener = use; return this; }
-		public FinishScreen SetNoWait(bool noWait) { Log("FinishScreen.SetNoWait", noWait); return this; }
-		public void Show() { Log("FinishScreen.Show"); if (useListener) { onShowNotPossible?.Invoke(0); } }
+	public class FullScreen : Overlay<FullScreen> {
+	}
+
+	public class FinishScreen : Overlay<FinishScreen> {
 	}
 
 	public class AdsIcon {
