@@ -351,7 +351,7 @@ namespace UnityEngine {
 			return lines;
 		}
 
-		public static void Write(string line) {
+		internal static void Write(string line) {
 			log.Add(line);
 			Console.WriteLine(line);
 		}
