@@ -3,26 +3,26 @@ using UnityEngine;
 
 public class ADGUnitySDK {
 	public static void initADG() {
-		Debug.Log("ADGUnitySDK.initADG()");
+		Host.LogCall("ADGUnitySDK.initADG", new object[0]);
 	}
 
 	public static void showADG() {
-		Debug.Log("ADGUnitySDK.showADG()");
+		Host.LogCall("ADGUnitySDK.showADG", new object[0]);
 	}
 
 	public static void resumeADG() {
-		Debug.Log("ADGUnitySDK.resumeADG()");
+		Host.LogCall("ADGUnitySDK.resumeADG", new object[0]);
 	}
 
 	public static void pauseADG() {
-		Debug.Log("ADGUnitySDK.pauseADG()");
+		Host.LogCall("ADGUnitySDK.pauseADG", new object[0]);
 	}
 
 	public static void hideADG() {
-		Debug.Log("ADGUnitySDK.hideADG()");
+		Host.LogCall("ADGUnitySDK.hideADG", new object[0]);
 	}
 
 	public static void changeLocationADG(string x, string y) {
-		Debug.Log("ADGUnitySDK.changeLocationADG(" + x + ", " + y + ")");
+		Host.LogCall("ADGUnitySDK.changeLocationADG", new object[] { x, y });
 	}
 }

@@ -3,11 +3,11 @@ using UnityEngine;
 
 public class TapjoyPlugin {
 	public static void EnableLogging(bool enable) {
-		Debug.Log("TapjoyPlugin.EnableLogging(" + enable + ")");
+		Host.LogCall("TapjoyPlugin.EnableLogging", new object[] { enable });
 	}
 
 	public static void RequestTapjoyConnect(string appId, string secretKey) {
-		Debug.Log("TapjoyPlugin.RequestTapjoyConnect(" + appId + ", " + secretKey + ")");
+		Host.LogCall("TapjoyPlugin.RequestTapjoyConnect", new object[] { appId, secretKey });
 	}
 }
 
