@@ -1,11 +1,17 @@
-// The start: registers the scenes, loads Title, then reads one command a line from standard
-// input until its end or Application.Quit. See README.md for the commands.
+// The start: loads the saved PlayerPrefs, registers the scenes, loads Title, then reads one
+// command a line from standard input until its end or Application.Quit, and saves the
+// PlayerPrefs. See README.md for the commands.
 using System;
 using System.Globalization;
+using System.IO;
 using UnityEngine;
 
 public static class Program {
+	/// <summary>The saved PlayerPrefs, kept between runs as Unity keeps them.</summary>
+	static readonly string prefsFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "GameExample", "PlayerPrefs.json");
+
 	public static void Main() {
+		PlayerPrefs.Load(prefsFile);
 		Scenes.Register();
 		Host.Load("Title");
 		string line;
@@ -49,5 +55,6 @@ public static class Program {
 					break;
 			}
 		}
+		PlayerPrefs.Save(prefsFile);
 	}
 }

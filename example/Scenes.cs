@@ -82,6 +82,8 @@ public static class Scenes {
 		achivments.High = Sprite("High", board);
 		achivments.Grea = Sprite("Grea", board);
 		achivments.Exce = Sprite("Exce", board);
+		achivments.Grea.gameObject.SetActive(false);
+		achivments.Exce.gameObject.SetActive(false);
 		achivments.Number = Text("Number", board, "5");
 		achivments.AchivmentBack = Sprite("AchivmentBack", board);
 		Numbered(achivments, 20, i => "Achivment" + i.ToString("00"), (i, name) => Sprite(name, board, (i - 1) % 5 * 10, (i - 1) / 5 * -10));
@@ -174,7 +176,9 @@ public static class Scenes {
 		Button("ShareLine", result.gameObject, result, "ClickShareLine");
 
 		GameObject showSpawn = Obj("ShowSpwn", null, -103, 20);
-		GameObject penTemplate = Host.Prefab(Sprite("Pen", null).gameObject);
+		// The pen template is a live scene object (its fields point into the scene), clear of every
+		// box: its speed rises with the score and each pen that Hand2 drops starts from it.
+		GameObject penTemplate = Sprite("Pen", null, 150, 40).gameObject;
 		penTemplate.AddComponent<Rigidbody>();
 		penTemplate.AddComponent<BoxCollider>().size = new Vector3(2, 8, 10);
 		Pen pen = penTemplate.AddComponent<Pen>();

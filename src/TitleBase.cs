@@ -70,9 +70,8 @@ public class TitleBase : MonoBehaviour {
 
         //曲再生フラグ
         off = 0;
-        // AudioListener.pause is static and survives scene loads, so the buttons show the state
-        // left by the previous scene.
-        if (AudioListener.pause == true) {
+        // The buttons follow the saved Mute, which is applied to AudioListener below.
+        if (PlayerPrefs.GetInt("Mute", 0) != off) {
             MuteOff.gameObject.SetActive(false);
             MuteOn.gameObject.SetActive(true);
         }

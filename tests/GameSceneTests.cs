@@ -155,6 +155,20 @@ public class GameSceneTests : GameTest {
 	}
 
 	[Fact]
+	public void EachNewPenStartsFromTheSpeedTheScoreHasReached() {
+		Scores scores = StartRound();
+		TapForFirstPen(0);
+		for (int score = 2; score <= 10; score += 2) {
+			scores.score = score;
+			Host.Frame();
+		}
+		GameObject first = Host.Find("Pen(Clone)");
+		Host.Frame(50);
+		Assert.True(first == null);
+		Assert.Equal(0.45f, Get<Pen>("Pen(Clone)").speed, 4);
+	}
+
+	[Fact]
 	public void EveryFifthPointMovesTheBackgroundOn() {
 		Scores scores = StartRound();
 		BackGround2 background = Get<BackGround2>("BackGround2");

@@ -53,7 +53,7 @@ public abstract class GameTest : IDisposable {
 	/// <summary>What a text object shows now.</summary>
 	protected static string Shown(string name) {
 		string line = Host.Show().FirstOrDefault(l => l.StartsWith(name + ": "));
-		return line?.Substring(name.Length + 2).Trim('"');
+		return line?.Substring(name.Length + 2, line.LastIndexOf(" at ") - name.Length - 2).Trim('"');
 	}
 
 	/// <summary>Reads state that a component keeps to itself.</summary>

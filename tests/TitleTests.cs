@@ -31,9 +31,8 @@ public class TitleTests : GameTest {
 	}
 
 	[Fact]
-	public void TitleAppliesTheSavedMuteAndShowsTheMuteLeftByTheLastScene() {
+	public void TitleAppliesTheSavedMuteToTheSoundAndTheButtons() {
 		PlayerPrefs.SetInt("Mute", 1);
-		AudioListener.pause = true;
 		Open("Title");
 		Assert.True(AudioListener.pause);
 		Assert.True(Active("MuteOn"));
@@ -260,6 +259,8 @@ public class TitleTests : GameTest {
 	[Fact]
 	public void AchievementButtonsShowCategoryAndGoalAndMoveTheHighlight() {
 		Open("Title");
+		Assert.True(Active("High"));
+		Assert.False(Active("Grea") || Active("Exce"));
 		Host.Tap("BT15");
 		Assert.True(Active("Grea"));
 		Assert.False(Active("High"));

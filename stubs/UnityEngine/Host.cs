@@ -112,16 +112,22 @@ namespace UnityEngine {
 			copy.keep = false;
 			copy.components = new List<Component>();
 			foreach (Component c in source.components) {
-				Component cc = (Component)c.Copy();
+				Component cc = c is MonoBehaviour ? Serialized(c) : (Component)c.Copy();
 				map[c] = cc;
 				copy.components.Add(cc);
-				if (cc is MonoBehaviour m) {
-					m.awoken = m.started = false;
-				}
 			}
 			objects.Add(copy);
 			foreach (GameObject child in children) {
 				Clone(child, map);
+			}
+			return copy;
+		}
+
+		/// <summary>A script's copy: its public (serialized) fields copied, the rest at their initial values.</summary>
+		static Component Serialized(Component c) {
+			Component copy = (Component)Activator.CreateInstance(c.GetType());
+			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public)) {
+				f.SetValue(copy, f.GetValue(c));
 			}
 			return copy;
 		}
@@ -334,21 +340,28 @@ namespace UnityEngine {
 		//===================================================================
 		// What a screen would show
 		//===================================================================
+		/// <summary>Each text or sprite with its world x y, and its scale where that is not 1.</summary>
 		public static List<string> Show() {
 			List<string> lines = new List<string>();
 			foreach (GameObject o in objects.Where(o => o.activeInHierarchy)) {
+				Vector3 p = o.transform.position, scale = o.transform.localScale;
+				string at = " at " + Number(p.x) + " " + Number(p.y) + (scale.x != 1 || scale.y != 1 ? " scale " + Number(scale.x) + " " + Number(scale.y) : "");
 				foreach (Component c in o.components) {
 					if (c is TextMesh t) {
-						lines.Add(o.name + ": \"" + t.text + "\"");
+						lines.Add(o.name + ": \"" + t.text + "\"" + at);
 					} else if (c is tk2dTextMesh tk) {
-						lines.Add(o.name + ": \"" + tk.shown + "\"");
+						lines.Add(o.name + ": \"" + tk.shown + "\"" + at);
 					} else if (c is tk2dSprite s) {
 						string tint = s.color.r + s.color.g + s.color.b < 3 ? " tint " + s.color.r + "," + s.color.g + "," + s.color.b : "";
-						lines.Add(o.name + ": " + s.spriteName + " " + s.color.a.ToString("0.##", CultureInfo.InvariantCulture) + tint);
+						lines.Add(o.name + ": " + s.spriteName + " " + Number(s.color.a) + tint + at);
 					}
 				}
 			}
 			return lines;
+		}
+
+		static string Number(float value) {
+			return (Math.Round(value, 2) + 0.0).ToString("0.##", CultureInfo.InvariantCulture);
 		}
 
 		internal static void Write(string line) {

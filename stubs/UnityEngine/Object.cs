@@ -38,7 +38,8 @@ namespace UnityEngine {
 		}
 
 		/// <summary>
-		/// Clones the object with its children and components. A field that points inside the
+		/// Clones the object with its children and components; a script's public fields are copied,
+		/// its private ones start from their initial values. A field that points inside the
 		/// original points at the copy; any other keeps its target.
 		/// </summary>
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) {

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.Json;
 
 namespace UnityEngine {
 
@@ -88,6 +89,21 @@ namespace UnityEngine {
 
 		public static void DeleteAll() {
 			values.Clear();
+		}
+
+		/// <summary>Host side: loads the values that Save wrote, if the file is there.</summary>
+		public static void Load(string path) {
+			if (File.Exists(path)) {
+				foreach (KeyValuePair<string, JsonElement> p in JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(path))) {
+					values[p.Key] = p.Value.ValueKind == JsonValueKind.Number ? p.Value.GetInt32() : p.Value.GetString();
+				}
+			}
+		}
+
+		/// <summary>Host side: writes every value to the file, as Unity does when the app quits.</summary>
+		public static void Save(string path) {
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+			File.WriteAllText(path, JsonSerializer.Serialize(values));
 		}
 
 		/// <summary>Host side: each key with its value.</summary>
