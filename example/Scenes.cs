@@ -82,9 +82,7 @@ public static class Scenes {
 		achivments.High = Sprite("High", board);
 		achivments.Grea = Sprite("Grea", board);
 		achivments.Exce = Sprite("Exce", board);
-		achivments.Grea.gameObject.SetActive(false);
-		achivments.Exce.gameObject.SetActive(false);
-		achivments.Number = Text("Number", board, "5");
+		achivments.Number = Text("Number", board);
 		achivments.AchivmentBack = Sprite("AchivmentBack", board);
 		Numbered(achivments, 20, i => "Achivment" + i.ToString("00"), (i, name) => Sprite(name, board, (i - 1) % 5 * 10, (i - 1) / 5 * -10));
 		for (int i = 1; i <= 20; i++) {

@@ -143,7 +143,7 @@ public class Achivments : MonoBehaviour {
 		// Before any tap, the panel shows the first badge: category 1 with goal 5.
 		m=1;
 		n=5;
-		Number.Commit ();
+		change ();
 	}
 
 	// Update is called once per frame

@@ -55,8 +55,9 @@ public class AdManager : MonoBehaviour {
 
 	void Start(){
 		//セットアップ
-		ShowAdBanner(m_BannerSetting.START_BANNER_VIEWFLG);
+		// SetBannerPos shows the banner, so it runs first and the start setting decides last.
 		SetBannerPos(m_BannerSetting.DEFFALT_AD_BANNER_X,m_BannerSetting.DEFFALT_AD_BANNER_Y);
+		ShowAdBanner(m_BannerSetting.START_BANNER_VIEWFLG);
 		SetFelloState(START_FELLO_STATE);
 	}
 	

@@ -51,11 +51,12 @@ public class Game_Over : MonoBehaviour {
 
 		transform.localScale=new Vector3(1.5f*scale,1.5f*scale,1);
 
-		// Once scale reaches 1 this branch runs on every later step, so StartResult is called
-		// again and the object moves a further 500 on each axis each step.
-		if(scale>=1){
+		// Once scale reaches 1 this branch runs once: Over stops it repeating and flg stops the
+		// growth and the move back to Pos.
+		if(scale>=1 && !Over){
 		scale=1;
 			Over=true;
+			flg=false;
 			result.StartResult();
 
 			// Moves the effect off-screen instead of destroying it.

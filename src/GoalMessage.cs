@@ -15,6 +15,8 @@ public class GoalMessage : MonoBehaviour
 
     private bool StartFlg;
 
+    private bool result_flg;
+
     //===================================================================
     // Game Event Function
     //===================================================================
@@ -28,15 +30,16 @@ public class GoalMessage : MonoBehaviour
 	{
 		if( StartFlg )
 		{
-			// After 150 fixed steps, StartResult is called again on every later step, because no
-			// flag limits it.
+			// After 150 fixed steps, StartResult is called once; result_flg keeps it from being
+			// called again.
 			if( Life < 150 )
 			{
 				Life++;
 			}
-			else
+			else if( !result_flg )
 			{
                 result.StartResult();
+                result_flg = true;
 			}
 			
 			// No limit is set, so the banner keeps moving left by 2 on each step.

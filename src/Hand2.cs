@@ -63,10 +63,10 @@ public class Hand2 : MonoBehaviour {
 				}
 				else {
 					if(s == true) {
-						Instantiate(Clone,PenSpawn.transform.position,transform.rotation);
-						// Spawn is called on the Clone prefab reference, not on the instance that
-						// Instantiate returns.
-						Clone.GetComponent<Pen>().Spawn();
+						GameObject pen = (GameObject)Instantiate(Clone,PenSpawn.transform.position,transform.rotation);
+						// Spawn is called on the new pen that Instantiate returns, not on the Clone
+						// template.
+						pen.GetComponent<Pen>().Spawn();
 						s =false;
 						// The wait becomes waitTime plus a random amount in [-1.5-R, 0]. With R =
 						// 1 and waitTime 2.5, that is 0 to 2.5 s.

@@ -82,19 +82,19 @@ public class Sample : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Awake this instance.
+	/// Raises the enable event.
 	/// </summary>
-	private void Awake()
+	private void OnEnable()
 	{
-	    writeLog("Awake");
-		// Handlers are added in Awake so they are in place before Start triggers any SDK
-		// callbacks.
+	    writeLog("OnEnable");
+		// Handlers are added on each enable, so they are in place before Start triggers any SDK
+		// callbacks and come back after OnDisable has removed them.
 		DirectTapPluginAndroid.onStartWaiting += DirectTapOnStartWaiting;
 		DirectTapPluginAndroid.onShow += DirectTapOnShow;
 		DirectTapPluginAndroid.onShowNotPossible += DirectTapOnShowNotPossible;
 		DirectTapPluginAndroid.onDismiss += DirectTapOnDismiss;
-		// This is a plain assignment, not +=, so it replaces any handler set earlier, and
-		// OnDisable never clears it.
+		// This is a plain assignment, not +=, so it replaces any handler set earlier; OnDisable
+		// clears it.
 		DirectTapPluginAndroid.isQuitOnShowNotPossible = HandleDirectTapOnShowNotPossible;
 		DirectTapPluginAndroid.onReceiveAds += DirectTapOnReceiveAds;
 		DirectTapPluginAndroid.onFailedToReceiveAds += DirectTapOnFailedToReceiveAds;
@@ -106,14 +106,15 @@ public class Sample : MonoBehaviour
 	private void OnDisable()
 	{
 	    writeLog("OnDisable");
-	    // Each += in Awake has a matching -= here; a handler added later needs one too or it stays
-	    // on the static events after this object is disabled.
+	    // Each += and the assignment in OnEnable have a matching -= here; a handler added later
+	    // needs one too or it stays on the static events after this object is disabled.
 	    DirectTapPluginAndroid.onStartWaiting -= DirectTapOnStartWaiting;
 		DirectTapPluginAndroid.onShow -= DirectTapOnShow;
 		DirectTapPluginAndroid.onShowNotPossible -= DirectTapOnShowNotPossible;
 		DirectTapPluginAndroid.onDismiss -= DirectTapOnDismiss;
 		DirectTapPluginAndroid.onReceiveAds -= DirectTapOnReceiveAds;
 		DirectTapPluginAndroid.onFailedToReceiveAds -= DirectTapOnFailedToReceiveAds;
+		DirectTapPluginAndroid.isQuitOnShowNotPossible -= HandleDirectTapOnShowNotPossible;
 	}
 
 	/// <summary>

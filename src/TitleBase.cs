@@ -29,6 +29,7 @@ public class TitleBase : MonoBehaviour {
     public float[] FadePosition = { 0.0f, 0.0f, 0.0f, 0.0f, -71.5f };
 
 	private bool load_flg = false;
+	private bool back_flg = false;
 
     public GameObject WhiteModeBt;
 
@@ -118,10 +119,19 @@ public class TitleBase : MonoBehaviour {
     }
 
 	// Update is called once per frame
+	void Update () {
+		// Key-up is seen only in its own frame, which may run no fixed step or several, so it is
+		// kept here for the next fixed step.
+		if (Input.GetKeyUp (KeyCode.Escape)) {
+			back_flg = true;
+		}
+	}
+
 	void FixedUpdate () {
 		// load_flg blocks the back key once a game load has started. On the title panel, back
 		// leaves through the activity; on any other panel, it returns to the title.
-		if (Input.GetKeyUp (KeyCode.Escape) && load_flg == false) {
+		if (back_flg && load_flg == false) {
+			back_flg = false;
 			if (SceneState == SCENE_TITLE) {
 				PlayerPrefs.SetInt ("StartTitle", 0);
 				activity.Call ("CallExchanger");

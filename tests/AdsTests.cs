@@ -37,6 +37,17 @@ public class AdsTests : GameTest {
 	}
 
 	[Fact]
+	public void AdManagerStartsWithTheBannerHiddenWhenSetSo() {
+		AdManager ads = Make("AdManager").AddComponent<AdManager>();
+		ads.m_BannerSetting = new AdManager.AdBannerSetting { DEFFALT_AD_BANNER_Y = AdManager.Pos_Y.BOTTOM };
+		ads.FelloObject = Make("Fello");
+		Host.Frame();
+		Assert.True(Logged("ADGUnitySDK.changeLocationADG(REFT, BOTTOM)"));
+		Assert.True(Logged("ADGUnitySDK.hideADG()"));
+		Assert.False(Logged("ADGUnitySDK.showADG()"));
+	}
+
+	[Fact]
 	public void AdManagerDrivesTheDirectTapStripAndFello() {
 		Open("Title");
 		AdManager ads = AdManager.instance;
@@ -102,7 +113,7 @@ public class AdsTests : GameTest {
 	[Fact]
 	public void SampleStartsTheSdkAndLogsItsAnswers() {
 		Open("Sample");
-		Assert.True(Logged("DIRECTTAP_UNITY Awake"));
+		Assert.True(Logged("DIRECTTAP_UNITY OnEnable"));
 		Assert.True(Logged("DIRECTTAP_UNITY Start Direct-Tap SDK"));
 		Assert.True(Logged("DirectTap.Starter.SetFullScreenOrientation(2)"));
 		Assert.True(Logged("DirectTap.Icon.SetIconSize(75)"));
@@ -125,13 +136,16 @@ public class AdsTests : GameTest {
 	[Fact]
 	public void SampleBackShowsTheFinishScreenAndLeavingUnhooksIt() {
 		Open("Sample");
+		GameObject sample = Host.Find("Sample");
+		sample.SetActive(false);
+		sample.SetActive(true);
 		Host.Key(KeyCode.Escape);
 		Assert.True(Logged("DIRECTTAP_UNITY Show FinishScreen overlay No Wait when back is pressed"));
 		Assert.True(Logged("DirectTap.FinishScreen.SetNoWait(True)"));
 		Assert.Equal(1, Count("Can't be shown because"));
 
 		Open("Title");
-		Assert.True(Logged("DIRECTTAP_UNITY OnDisable"));
+		Assert.Equal(2, Count("DIRECTTAP_UNITY OnDisable"));
 		new DirectTapPluginAndroid.FullScreen().SetUseListener(true).Show();
 		Assert.Equal(1, Count("Can't be shown because"));
 	}

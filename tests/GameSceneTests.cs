@@ -82,6 +82,9 @@ public class GameSceneTests : GameTest {
 		Host.Frame(20);
 		Transform pen = Host.Find("Pen(Clone)").transform;
 		Assert.Equal(hand2.transform.position.y - 6, pen.position.y, 2);
+		float template = Host.Find("Pen").transform.position.y;
+		Host.Frame();
+		Assert.NotEqual(template, Host.Find("Pen").transform.position.y);
 		Host.Frame(60);
 		Assert.Equal(33, pen.position.y, 2);
 		Assert.False(hand2.Open);
@@ -218,6 +221,8 @@ public class GameSceneTests : GameTest {
 		Host.Frame(100);
 		Assert.True(Active("Result"));
 		Assert.True(Get<Game_Over>("Game_Over").Over);
+		Host.Frame(20);
+		Assert.Equal(1, Count("webViewVisible(currentActivity, True)"));
 	}
 
 	[Fact]
@@ -246,6 +251,8 @@ public class GameSceneTests : GameTest {
 		Host.Frame();
 		Assert.True(result.gameObject.activeSelf);
 		Assert.Equal(-302, goal.transform.position.x);
+		Host.Frame(5);
+		Assert.Equal(2, Count("webViewVisible(currentActivity, True)"));
 	}
 
 	[Fact]

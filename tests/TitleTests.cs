@@ -139,9 +139,11 @@ public class TitleTests : GameTest {
 		Open("Title");
 		Host.Tap("Ranking");
 		Host.Key(KeyCode.Escape);
+		Host.Frame();
 		Assert.Equal(TitleBase.SCENE_TITLE, Get<TitleBase>("TitleBase").SceneState);
 		Assert.False(Logged("CallExchanger"));
 		Host.Key(KeyCode.Escape);
+		Host.Frame();
 		Assert.True(Logged("currentActivity.CallExchanger()"));
 	}
 

@@ -207,6 +207,10 @@ namespace UnityEngine {
 				b.awoken = true;
 				Call(b, "Awake");
 			}
+			if (!b.live) {
+				b.live = true;
+				Call(b, "OnEnable");
+			}
 		}
 
 		internal static void AwakeTree(GameObject go) {
@@ -218,6 +222,7 @@ namespace UnityEngine {
 		internal static void DisableTree(GameObject go) {
 			foreach (GameObject o in Tree(go).Where(o => o.activeInHierarchy).ToList()) {
 				foreach (MonoBehaviour b in o.components.OfType<MonoBehaviour>().Where(b => b.awoken).ToList()) {
+					b.live = false;
 					Call(b, "OnDisable");
 				}
 			}

@@ -166,6 +166,8 @@ namespace UnityEngine {
 	public class MonoBehaviour : Component {
 		internal bool awoken;
 		internal bool started;
+		/// <summary>Between OnEnable and OnDisable.</summary>
+		internal bool live;
 	}
 
 	/// <summary>
