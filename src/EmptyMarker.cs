@@ -1,9 +1,6 @@
 /// <summary>
-/// Holds no state or behaviour; it has only a default constructor.
+/// Holds no state or behaviour.
 /// </summary>
 internal class EmptyMarker
 {
-	public EmptyMarker()
-	{
-	}
 }

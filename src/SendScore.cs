@@ -45,8 +45,6 @@ public class SendScore : MonoBehaviour {
 	//========================================================	
 	void OnGUI()
 		{
-			float BaseWindowX = 1136;
-			float BaseWindowY = 640;
 		GUI.skin = guiSkin;
 		GUIStyle style = GUI.skin.GetStyle("textField");
 		// The scale matrix lets inputFormRect be given in 1136x640 units whatever the screen size.
