@@ -24,18 +24,18 @@ public class LongestFlag : MonoBehaviour {
 	void Start () {
         // Mode 0 and any unlisted mode place the flag at the saved record x; with no saved record
         // it goes to x = -100.
-        if (Define.GAME_MODE == 0)
+        if (Define.GAME_MODE == Define.DEFINE_NORMAL_MODE)
         {
             gameObject.transform.position = new Vector3(PlayerPrefs.GetFloat("LongestRecord", -100), gameObject.transform.position.y, gameObject.transform.position.z);
 
         }
-        else if (Define.GAME_MODE == 3)
+        else if (Define.GAME_MODE == Define.DEFINE_EASY_MODE)
         {
             // Modes 2 and 3 do not show the record flag.
             gameObject.SetActive(false);
 
         }
-        else if (Define.GAME_MODE == 2)
+        else if (Define.GAME_MODE == Define.DEFINE_EX_MODE)
         {
             gameObject.SetActive(false);
         }

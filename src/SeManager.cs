@@ -10,7 +10,7 @@ public class SeManager : MonoBehaviour {
 		void Start () {
 		
 			// 0, the default when unset, means sound on.
-			if(PlayerPrefs.GetInt("SoundSettings", 0)==0){
+			if(PlayerPrefs.GetInt(Define.DEFINE_SOUND_SETTINGS, Define.SOUND_ON)==Define.SOUND_ON){
 				sound_flg=true;
 			}
 			else{
@@ -25,13 +25,13 @@ public class SeManager : MonoBehaviour {
 	
 		public void Play_One(){
 			// The setting is read on every call, so a change applies immediately.
-			if(PlayerPrefs.GetInt("SoundSettings", 0)==0){
+			if(PlayerPrefs.GetInt(Define.DEFINE_SOUND_SETTINGS, Define.SOUND_ON)==Define.SOUND_ON){
 				audio.PlayOneShot(audio_clip);
 			}
 	}
 	
 		public void Play_Roop(){
-			if(PlayerPrefs.GetInt("SoundSettings", 0)==0){
+			if(PlayerPrefs.GetInt(Define.DEFINE_SOUND_SETTINGS, Define.SOUND_ON)==Define.SOUND_ON){
 				audio.Play();
 			}
 	}

@@ -12,7 +12,7 @@ public class Tankmove : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Patrols only in mode 2. The bounds below replace any inspector values.
-		if(Define.GAME_MODE==2){
+		if(Define.GAME_MODE==Define.DEFINE_EX_MODE){
 			move=true;
 		}
 		L=-87f;

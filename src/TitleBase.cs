@@ -13,7 +13,7 @@ public class TitleBase : MonoBehaviour {
     public const int SCENE_WORLD_RANKING = 2;
     public const int SCENE_HELP = 3;
     public const int SCENE_ACHIEVE = 4;
-    public int SceneState = 0;
+    public int SceneState = SCENE_TITLE;
 	private AndroidJavaClass unityPlayer;
 	public AndroidJavaObject activity;
     public SoundManager sound_manager;
@@ -165,7 +165,7 @@ public class TitleBase : MonoBehaviour {
 
     void ClickGoGameScene() {
 		fade.StartFade ("GameScene");
-		Define.GAME_MODE = 0;
+		Define.GAME_MODE = Define.DEFINE_NORMAL_MODE;
         AdManager.instance.ShowAdBanner(false);
         AdManager.instance.SetFelloState(false);
         AdManager.instance.MakeVisible(false);
@@ -173,7 +173,7 @@ public class TitleBase : MonoBehaviour {
     }
 
     void ClickGoGameSceneEasy() {
-        Define.GAME_MODE = 3;
+        Define.GAME_MODE = Define.DEFINE_EASY_MODE;
         // The mode is set before the dialog, so it stays chosen while the first-play help is
         // shown.
         if (PlayerPrefs.GetInt("FirstPlay", 0) == 0) {
@@ -187,7 +187,7 @@ public class TitleBase : MonoBehaviour {
     }
 	void ClickGoGameSceneHrd(){
 		fade.StartFade ("GameScene");
-		Define.GAME_MODE = 1;
+		Define.GAME_MODE = Define.DEFINE_HARD_MODE;
 	}
     void ClickGoGameSceneEx() {
         // The first Ex play asks through ExDialog, as FirstDialog does for Easy and White.
@@ -196,10 +196,10 @@ public class TitleBase : MonoBehaviour {
         } else {
             fade.StartFade("GameScene");
         }
-        Define.GAME_MODE = 2;
+        Define.GAME_MODE = Define.DEFINE_EX_MODE;
     }
     void ClickGoGameSceneWhite() {
-        Define.GAME_MODE = 4;
+        Define.GAME_MODE = Define.DEFINE_WHITE_MODE;
         if (PlayerPrefs.GetInt("FirstPlay", 0) == 0) {
             FirstDialog.SetActive(true);
         } else {

@@ -23,7 +23,7 @@ public class WhiteMode : MonoBehaviour {
 	///</summary>
 	void Start () {
 		// Mode 4 swaps sprites by object name; names not listed keep their sprite.
-		if(Define.GAME_MODE==4){
+		if(Define.GAME_MODE==Define.DEFINE_WHITE_MODE){
 		 switch (gameObject.name)
             {
                 case "Block":
