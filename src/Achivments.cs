@@ -11,8 +11,8 @@ public class Achivments : MonoBehaviour {
 	public tk2dSprite Grea;
 	public tk2dTextMesh Number;
 	public tk2dSprite AchivmentBack;
-	private int m;
-	int n;
+	private int category;
+	int goal;
 	public tk2dSprite Achivment01;
 	public tk2dSprite Achivment02;
 	public tk2dSprite Achivment03;
@@ -141,8 +141,8 @@ public class Achivments : MonoBehaviour {
 
 
 		// Before any tap, the panel shows the first badge: category 1 with goal 5.
-		m=1;
-		n=5;
+		category=1;
+		goal=5;
 		change ();
 	}
 
@@ -152,31 +152,31 @@ public class Achivments : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// m picks the category label: 1 shows High, 2 shows Grea, 3 shows Exce. Any other value hides
-	/// all three. n is the goal number that is displayed.
+	/// category picks the label: 1 shows High, 2 shows Grea, 3 shows Exce. Any other value hides all
+	/// three. goal is the number that is displayed.
 	/// </summary>
 	void change(){
 
-		if (m == 1) {
+		if (category == 1) {
 			High.gameObject.SetActive (true);
 		}else{
 			High.gameObject.SetActive (false);
 		}
 
-		if (m == 2) {
+		if (category == 2) {
 			Grea.gameObject.SetActive (true);
 		}else{
 			Grea.gameObject.SetActive (false);
 		}
 
-		if (m == 3) {
+		if (category == 3) {
 			Exce.gameObject.SetActive (true);
 		}else{
 			Exce.gameObject.SetActive(false);
 		}
 
 		// Number.text is changed here, so Commit must follow for the mesh to show the new digits.
-		Number.text = n.ToString ();
+		Number.text = goal.ToString ();
 		Number.Commit();
 	}
 
@@ -186,8 +186,8 @@ public class Achivments : MonoBehaviour {
 	/// </summary>
 	void BT01(){
 
-		m = 1;
-		n=5;
+		category = 1;
+		goal=5;
 		change ();
 
 		// The added 0.5 on z keeps the highlight behind the badge sprite instead of covering it.
@@ -195,143 +195,143 @@ public class Achivments : MonoBehaviour {
 	}
 
 	void BT02(){
-		m = 1;
-		n=10;
+		category = 1;
+		goal=10;
 		change ();
 
 		AchivmentBack.gameObject.transform.position = Achivment02.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT03(){
-		m = 1;
-		n=15;
+		category = 1;
+		goal=15;
 		change ();
 
 		AchivmentBack.gameObject.transform.position = Achivment03.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT04(){
-		m = 1;
-		n=20;
+		category = 1;
+		goal=20;
 		change ();
 
 		AchivmentBack.gameObject.transform.position = Achivment04.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT05(){
-		m = 1;
-		n=40;
+		category = 1;
+		goal=40;
 		change ();
 
 		AchivmentBack.gameObject.transform.position = Achivment05.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT06(){
-		m = 1;
-		n=60;
+		category = 1;
+		goal=60;
 		change ();
 		AchivmentBack.gameObject.transform.position = Achivment06.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT07(){
-		m = 1;
-		n=80;
+		category = 1;
+		goal=80;
 		change ();
 
 		AchivmentBack.gameObject.transform.position = Achivment07.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT08(){
-		m = 1;
-		n=100;
+		category = 1;
+		goal=100;
 		change ();
 		AchivmentBack.gameObject.transform.position = Achivment08.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT09(){
-		m = 1;
-		n=125;
+		category = 1;
+		goal=125;
 		change ();
 
 		AchivmentBack.gameObject.transform.position = Achivment09.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT10(){
-		m = 1;
-		n=150;
+		category = 1;
+		goal=150;
 		change ();
 		AchivmentBack.gameObject.transform.position = Achivment10.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT11(){
-		m = 1;
-		n=175;
+		category = 1;
+		goal=175;
 		change ();
 		AchivmentBack.gameObject.transform.position = Achivment11.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT12(){
-		m = 1;
-		n=200;
+		category = 1;
+		goal=200;
 		change ();
 
 		AchivmentBack.gameObject.transform.position = Achivment12.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT13(){
-		m = 2;
-		n=5;
+		category = 2;
+		goal=5;
 		change ();
 		AchivmentBack.gameObject.transform.position = Achivment13.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT14(){
-		m = 2;
-		n=10;
+		category = 2;
+		goal=10;
 		change ();
 
 		AchivmentBack.gameObject.transform.position = Achivment14.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT15(){
-		m = 2;
-		n=25;
+		category = 2;
+		goal=25;
 		change ();
 		AchivmentBack.gameObject.transform.position = Achivment15.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT16(){
-		m = 2;
-		n=50;
+		category = 2;
+		goal=50;
 		change ();
 		AchivmentBack.gameObject.transform.position = Achivment16.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT17(){
-		m = 3;
-		n=5;
+		category = 3;
+		goal=5;
 		change ();
 
 		AchivmentBack.gameObject.transform.position = Achivment17.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT18(){
-		m = 3;
-		n=10;
+		category = 3;
+		goal=10;
 		change ();
 		AchivmentBack.gameObject.transform.position = Achivment18.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT19(){
-		m = 3;
-		n=25;
+		category = 3;
+		goal=25;
 		change ();
 		AchivmentBack.gameObject.transform.position = Achivment19.transform.position + new Vector3(0,0,0.5f);
 	}
 
 	void BT20(){
-		m = 3;
-		n=50;
+		category = 3;
+		goal=50;
 
 		change ();
 		AchivmentBack.gameObject.transform.position = Achivment20.transform.position + new Vector3(0,0,0.5f);

@@ -17,8 +17,8 @@ public class Emblem_e : MonoBehaviour
     //===================================================================
     // Private Accessor
     //===================================================================
-	private int m;
-	private int n;
+	private int category;
+	private int goal;
 	
 
     //===================================================================
@@ -27,10 +27,10 @@ public class Emblem_e : MonoBehaviour
 	void Start ()
     {
 
-        // m chooses one sprite: 1 for High, 2 for Grea, 3 for Exce. n is the number that gets
-        // shown.
-        m = 1;
-        n = 5;
+        // category chooses one sprite: 1 for High, 2 for Grea, 3 for Exce. goal is the number that
+        // gets shown.
+        category = 1;
+        goal = 5;
         Number.Commit();
 
     }
@@ -46,9 +46,9 @@ public class Emblem_e : MonoBehaviour
     //===================================================================
 	void change ()
 	{
-	    // Only one of the three sprites is active at a time, and any other value of m hides all
-	    // three.
-	    if( m == 1 )
+	    // Only one of the three sprites is active at a time, and any other value of category hides
+	    // all three.
+	    if( category == 1 )
 	    {
 	        High.gameObject.SetActive( true );
 	    }
@@ -57,7 +57,7 @@ public class Emblem_e : MonoBehaviour
 	        High.gameObject.SetActive( false );
 	    }
 	    
-	    if( m == 2 )
+	    if( category == 2 )
 	    {
 	        Grea.gameObject.SetActive( true );
 	    }
@@ -66,7 +66,7 @@ public class Emblem_e : MonoBehaviour
 	        Grea.gameObject.SetActive( false );
 	    }
 	    
-	    if( m == 3 )
+	    if( category == 3 )
 	    {
 	        Exce.gameObject.SetActive( true );
 	    }
@@ -75,37 +75,37 @@ public class Emblem_e : MonoBehaviour
 	        Exce.gameObject.SetActive( false );
 	    }
 	    
-	    Number.text = n.ToString();
+	    Number.text = goal.ToString();
 	    // A tk2dTextMesh needs Commit after its text is set, or the new text is not shown.
 	    Number.Commit();
 	}
 	
 	/// <summary>
-	/// The BT methods are never called in this file; with m = 1 to 3 they set the sprite and number
-	/// and then refresh the display.
+	/// The BT methods are never called in this file; with category = 1 to 3 they set the sprite and
+	/// number and then refresh the display.
 	/// </summary>
-	void BT01 ()    {   m = 1; n = 5;    change ();  }
-	void BT02 ()    {   m = 1; n = 10;    change ();  }
-	void BT03 ()    {   m = 1; n = 15;    change ();  }
-	void BT04 ()    {   m = 1; n = 20;    change ();  }
-	void BT05 ()    {   m = 1; n = 40;    change ();  }
-	void BT06 ()    {   m = 1; n = 60;    change ();  }
-	void BT07 ()    {   m = 1; n = 80;    change ();  }
-	void BT08 ()    {   m = 1; n = 100;    change ();  }
-	void BT09 ()    {   m = 1; n = 125;    change ();  }
-	void BT10 ()    {   m = 1; n = 150;    change ();  }
-	void BT11 ()    {   m = 1; n = 175;    change ();  }
-	void BT12 ()    {   m = 1; n = 200;    change ();  }
+	void BT01 ()    {   category = 1; goal = 5;    change ();  }
+	void BT02 ()    {   category = 1; goal = 10;    change ();  }
+	void BT03 ()    {   category = 1; goal = 15;    change ();  }
+	void BT04 ()    {   category = 1; goal = 20;    change ();  }
+	void BT05 ()    {   category = 1; goal = 40;    change ();  }
+	void BT06 ()    {   category = 1; goal = 60;    change ();  }
+	void BT07 ()    {   category = 1; goal = 80;    change ();  }
+	void BT08 ()    {   category = 1; goal = 100;    change ();  }
+	void BT09 ()    {   category = 1; goal = 125;    change ();  }
+	void BT10 ()    {   category = 1; goal = 150;    change ();  }
+	void BT11 ()    {   category = 1; goal = 175;    change ();  }
+	void BT12 ()    {   category = 1; goal = 200;    change ();  }
 	
-	void BT13 ()    {   m = 2; n = 5;    change ();  }
-	void BT14 ()    {   m = 2; n = 10;    change ();  }
-	void BT15 ()    {   m = 2; n = 25;    change ();  }
-	void BT16 ()    {   m = 2; n = 50;    change ();  }
+	void BT13 ()    {   category = 2; goal = 5;    change ();  }
+	void BT14 ()    {   category = 2; goal = 10;    change ();  }
+	void BT15 ()    {   category = 2; goal = 25;    change ();  }
+	void BT16 ()    {   category = 2; goal = 50;    change ();  }
 	
-	void BT17 ()    {   m = 3; n = 5;    change ();  }
-	void BT18 ()    {   m = 3; n = 10;    change ();  }
-	void BT19 ()    {   m = 3; n = 25;    change ();  }
-	void BT20 ()    {   m = 3; n = 50;    change ();  }
+	void BT17 ()    {   category = 3; goal = 5;    change ();  }
+	void BT18 ()    {   category = 3; goal = 10;    change ();  }
+	void BT19 ()    {   category = 3; goal = 25;    change ();  }
+	void BT20 ()    {   category = 3; goal = 50;    change ();  }
 
 
 

@@ -16,8 +16,8 @@ public class Hand2 : MonoBehaviour {
 	public GameObject Clone;
 	public GameObject PenSpawn;
 	public bool s;
-	float r;
-	float R;
+	float waitOffset;
+	float waitSpread;
 	int num;
 	public bool pause;
 	public SoundManager sound_manager;
@@ -26,7 +26,7 @@ public class Hand2 : MonoBehaviour {
 	void Start () {
 		Open = true;
 		count = 0;
-		R = 0;
+		waitSpread = 0;
 		StartPos = transform.position;
 		transform.position += new Vector3(0,50,0f);
 		close.color= new Color(1,1,1,0);
@@ -37,14 +37,14 @@ public class Hand2 : MonoBehaviour {
 	void FixedUpdate () 
 	{
 		if (pause == false) {
-			// Every score that is a multiple of 10 adds 0.05 to R once; num stops repeat counting
-			// while the score stays put. R caps at 1 after 20 steps.
+			// Every score that is a multiple of 10 adds 0.05 to waitSpread once; num stops repeat
+			// counting while the score stays put. waitSpread caps at 1 after 20 steps.
 			if (scores.score % 10 == 0 && !(num == scores.score)) {
-				R += 0.05f;
+				waitSpread += 0.05f;
 				num = scores.score;
 			}
-			if (R >= 1f) {
-				R = 1f;
+			if (waitSpread >= 1f) {
+				waitSpread = 1f;
 			}
 
 			if(startgame.start == true) {
@@ -68,9 +68,9 @@ public class Hand2 : MonoBehaviour {
 						// template.
 						pen.GetComponent<Pen>().Spawn();
 						s =false;
-						// The wait becomes waitTime plus a random amount in [-1.5-R, 0]. With R =
-						// 1 and waitTime 2.5, that is 0 to 2.5 s.
-						r = Random.Range(-1.5f-R,0f);
+						// The wait becomes waitTime plus a random amount in [-1.5-waitSpread, 0].
+						// With waitSpread = 1 and waitTime 2.5, that is 0 to 2.5 s.
+						waitOffset = Random.Range(-1.5f-waitSpread,0f);
 					}
 					close.color= new Color(1,1,1,1);
 					open.color= new Color(1,1,1,0);
@@ -80,7 +80,7 @@ public class Hand2 : MonoBehaviour {
 						}
 						else {
 							count += Time.deltaTime;
-							if(count >= waitTime+r) {
+							if(count >= waitTime+waitOffset) {
 								sound_manager.PlayOneShot(SoundManager.pen_drop);
 								count = 0;
 								Open = true;

@@ -27,7 +27,7 @@ public class Pen : MonoBehaviour {
 	bool ok;//成功したか　見逃しゲームオーバー対策
 	bool caught;//捕まえたか
 	bool miss;//見逃した
-	float D;
+	float distance;
 	public float speed;
 	public float baseSpeed;
 	public float X;
@@ -137,27 +137,27 @@ public class Pen : MonoBehaviour {
 				if(caught != true) {
 					scores.score ++ ;
 					if(GrabPoint.transform.position.y > transform.position.y ) {
-					D = GrabPoint.transform.position.y - transform.position.y;
+					distance = GrabPoint.transform.position.y - transform.position.y;
 					}
 
 					else {
-					D = transform.position.y - GrabPoint.transform.position.y;
+					distance = transform.position.y - GrabPoint.transform.position.y;
 					}
 
-					// D is the vertical gap to the grip point: under 2 Excellent, 2 to under 6
-					// Great, 6 or more Good. Only Great and Excellent have their own counters.
-					if(D >= 6) {
+					// distance is the vertical gap to the grip point: under 2 Excellent, 2 to under
+					// 6 Great, 6 or more Good. Only Great and Excellent have their own counters.
+					if(distance >= 6) {
 						clone = Good;
 						sound_manager.PlayOneShot(SoundManager.good);
 					}
 
-					if(D < 6 && D >= 2) {
+					if(distance < 6 && distance >= 2) {
 						clone = Great;
 						scores.Grea ++;
 						sound_manager.PlayOneShot(SoundManager.great);
 					}
 
-					if(D < 2) {
+					if(distance < 2) {
 						clone = Excellent;
 						scores.Exce ++;
 						sound_manager.PlayOneShot(SoundManager.pen_hakusyu);

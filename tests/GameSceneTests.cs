@@ -151,7 +151,7 @@ public class GameSceneTests : GameTest {
 		scores.score = 10;
 		Host.Frame(2);
 		Assert.Equal(0.42f, pen.speed, 4);
-		Assert.Equal(0.05f, Field<float>(hand2, "R"), 4);
+		Assert.Equal(0.05f, Field<float>(hand2, "waitSpread"), 4);
 		pen.speed = 5;
 		Host.Frame();
 		Assert.Equal(1, pen.speed);
